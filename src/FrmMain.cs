@@ -120,8 +120,7 @@ namespace EvnoRel.WinApp
         #region 窗口设计器生成的代码
         /// <summary>
         /// Several controls are created disabled here; whatever enables them depends on the
-        /// references handed over on Load. The menu items biFromClipboard and biBak both register
-        /// Ctrl+B.
+        /// references handed over on Load.
         /// </summary>
         private void InitializeComponent()
         {
@@ -997,7 +996,6 @@ namespace EvnoRel.WinApp
             // 
             this.biBak.ImageIndex = 19;
             this.biBak.Name = "biBak";
-            this.biBak.Shortcuts.Add(DevComponents.DotNetBar.eShortcut.CtrlB);
             this.biBak.Text = "数据备份(&B)";
             // 
             // biHelp
