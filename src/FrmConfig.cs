@@ -34,6 +34,7 @@ namespace EvnoRel.WinApp
             // 
             // lblDataPath
             // 
+            this.lblDataPath.AutoSize = true;
             this.lblDataPath.Location = new System.Drawing.Point(12, 15);
             this.lblDataPath.Name = "lblDataPath";
             this.lblDataPath.Size = new System.Drawing.Size(150, 12);
@@ -48,6 +49,7 @@ namespace EvnoRel.WinApp
             // 
             // lblBakPath
             // 
+            this.lblBakPath.AutoSize = true;
             this.lblBakPath.Location = new System.Drawing.Point(12, 45);
             this.lblBakPath.Name = "lblBakPath";
             this.lblBakPath.Size = new System.Drawing.Size(150, 12);

@@ -30,6 +30,7 @@ namespace EvnoRel.WinApp
             // 
             // lblPrompt
             // 
+            this.lblPrompt.AutoSize = true;
             this.lblPrompt.Location = new System.Drawing.Point(12, 12);
             this.lblPrompt.Name = "lblPrompt";
             this.lblPrompt.Size = new System.Drawing.Size(300, 12);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using EvnoRel.Controller;
 using EvnoRel.WinApp;
@@ -18,6 +19,7 @@ namespace EvnoRel.Tests
     public class MainUIRenderTests : IDisposable
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+        private readonly List<Timer> answering = new List<Timer>();
         private FrmMain frm;
 
         public MainUIRenderTests()
@@ -28,6 +30,7 @@ namespace EvnoRel.Tests
 
         public void Dispose()
         {
+            answering.ForEach(t => t.Dispose());
             frm.Close();
             Directory.Delete(folder, true);
         }
@@ -58,6 +61,15 @@ namespace EvnoRel.Tests
             (button ?? Render.TopMenus.SelectMany(m => m.SubItems.Cast<ToolStripItem>()).First(i => i.Name == "bi" + command)).PerformClick();
         }
 
+        /// <summary>
+        /// Presses a shortcut on the main window, as WinForms hands it a key.
+        /// </summary>
+        private void Press(Keys keys)
+        {
+            object[] args = { Message.Create(frm.Handle, 0x100, (IntPtr)(keys & Keys.KeyCode), IntPtr.Zero), keys };
+            typeof(Form).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, args);
+        }
+
         private static void TypeMenu(string name)
         {
             Render.TreeTypeList.ContextMenuStrip.Items["tsmi" + name].PerformClick();
@@ -70,14 +82,15 @@ namespace EvnoRel.Tests
         }
 
         /// <summary>
-        /// Answers the modal dialogs that open from here on, one answer each in order; the list
-        /// returned fills with the captions of the dialogs answered.
+        /// Answers the modal dialogs that open from here on in this test, one answer each in order;
+        /// the list returned fills with the captions of the dialogs answered.
         /// </summary>
-        private static List<string> Answer(params Action<Form>[] answers)
+        private List<string> Answer(params Action<Form>[] answers)
         {
             List<string> captions = new List<string>();
             Queue<Action<Form>> queue = new Queue<Action<Form>>(answers);
             Timer timer = new Timer { Interval = 50 };
+            answering.Add(timer);
             timer.Tick += (s, e) =>
             {
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
@@ -246,7 +259,7 @@ namespace EvnoRel.Tests
         {
             AddType("工作");
             List<string> captions = Answer(NewText("", "无标题"), Reply(DialogResult.OK), Reply(DialogResult.Cancel));
-            Click("NewText");
+            Press(Keys.Control | Keys.N);
             Assert.Equal(new[] { "新建文本", "提示", "新建文本" }, captions);
             AddText("周报", "本周完成");
 
@@ -261,7 +274,7 @@ namespace EvnoRel.Tests
             AddType("工作");
             Clipboard.Clear();
             List<string> captions = Answer(Reply(DialogResult.OK));
-            Click("FromClipboard");
+            Press(Keys.Control | Keys.B);
             Assert.Equal(new[] { "提示" }, captions);
 
             Clipboard.SetText("会议纪要\r\n明天开会");

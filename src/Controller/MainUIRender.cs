@@ -74,9 +74,16 @@ namespace EvnoRel.Controller
             NotifyMenu.Items["xtsmiExit"].Click += (s, e) => DoCommand("Exit");
             BlockSearch.Search += (s, e) => DoCommand("Search");
 
-            TreeTypeList.Nodes.Clear();
             AddTypeNodes(TreeTypeList.Nodes, Types(null));
             TreeTypeList.AfterSelect += (s, e) => ShowType(e.Node);
+            // A click selects the node under it, right button too; a click beside the nodes
+            // clears the selection, so that 增加类别 adds a top-level type.
+            TreeTypeList.MouseDown += (s, e) =>
+            {
+                TreeTypeList.SelectedNode = TreeTypeList.GetNodeAt(e.Location);
+                if (TreeTypeList.SelectedNode == null)
+                    ShowType(null);
+            };
 
             // 中部: the texts listed above the selected one's content.
             lvText = new ListView { Dock = DockStyle.Fill, View = View.Details, FullRowSelect = true, HideSelection = false, MultiSelect = false };
@@ -238,9 +245,10 @@ namespace EvnoRel.Controller
                 return;
             ((DataRow)node.Tag).Delete();
             data.Save();
-            node.Remove();
             data.Log("删除类别: " + node.Text);
+            // Cleared first, the selection does not pass on to another type, nor ask its password.
             TreeTypeList.SelectedNode = null;
+            node.Remove();
             ShowType(null);
         }
 
