@@ -52,13 +52,22 @@ namespace EvnoRel.Tests
             Start();
         }
 
+        private static ToolStripItem Button(string command)
+        {
+            return Render.TsMain.Items.Cast<ToolStripItem>().FirstOrDefault(i => command.Equals(i.Tag));
+        }
+
+        private static ToolStripItem MenuItem(string command)
+        {
+            return Render.TopMenus.SelectMany(m => m.SubItems.Cast<ToolStripItem>()).First(i => i.Name == "bi" + command);
+        }
+
         /// <summary>
         /// Clicks a command's toolbar button, or its menu item where it has none.
         /// </summary>
         private static void Click(string command)
         {
-            ToolStripItem button = Render.TsMain.Items.Cast<ToolStripItem>().FirstOrDefault(i => command.Equals(i.Tag));
-            (button ?? Render.TopMenus.SelectMany(m => m.SubItems.Cast<ToolStripItem>()).First(i => i.Name == "bi" + command)).PerformClick();
+            (Button(command) ?? MenuItem(command)).PerformClick();
         }
 
         /// <summary>
@@ -77,8 +86,7 @@ namespace EvnoRel.Tests
 
         private static bool Enabled(string command)
         {
-            return Render.TsMain.Items.Cast<ToolStripItem>().First(i => command.Equals(i.Tag)).Enabled
-                && Render.TopMenus.SelectMany(m => m.SubItems.Cast<ToolStripItem>()).First(i => i.Name == "bi" + command).Enabled;
+            return Button(command).Enabled && MenuItem(command).Enabled;
         }
 
         /// <summary>
@@ -338,7 +346,6 @@ namespace EvnoRel.Tests
             Func<string, string[]> search = keyword =>
             {
                 Render.BlockSearch.Keyword = keyword;
-                Render.BlockSearch.Controls["btnSearch"].PerformLayout();
                 ((Button)Render.BlockSearch.Controls["btnSearch"]).PerformClick();
                 return Texts.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
             };
