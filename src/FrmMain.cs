@@ -1163,10 +1163,9 @@ namespace EvnoRel.WinApp
 
             MainUIRender.Instance.TreeTypeList = this.treeTypeList;
 
-            // PointToClient converts a screen point to client coordinates, but
-            // treeTypeList.Location is already relative to its parent panel, so the value stored
-            // here is shifted by the form's screen position.
-            MainUIRender.Instance.Location = this.PointToClient ( this.treeTypeList.Location);
+            // treeTypeList.Location is relative to its parent panel; it goes to the screen through
+            // that panel, then PointToClient gives the tree's place in the form's client area.
+            MainUIRender.Instance.Location = this.PointToClient ( this.treeTypeList.Parent.PointToScreen(this.treeTypeList.Location));
 
             // dsMain is the fill dock site of bmMain, and the area right of the left bar; content
             // docked here takes the centre of the window.
