@@ -61,9 +61,9 @@ namespace EvnoRel.WinApp
         private System.Windows.Forms.ToolStripButton tsbtnExit;
         private System.Windows.Forms.ToolStripButton tsbtnConfig;
         private System.Windows.Forms.ContextMenuStrip menuNotify;
-        private System.Windows.Forms.ToolStripMenuItem xtsmiHide;
+        private System.Windows.Forms.ToolStripMenuItem tsmiHide;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
-        private System.Windows.Forms.ToolStripMenuItem xtsmiExit;
+        private System.Windows.Forms.ToolStripMenuItem tsmiExit;
         private System.Windows.Forms.NotifyIcon notifyMain;
         private System.Windows.Forms.ImageList ilTypeList;
         private DevComponents.DotNetBar.ElementStyle elementStyle2;
@@ -202,9 +202,9 @@ namespace EvnoRel.WinApp
             this.dockSite3 = new DevComponents.DotNetBar.DockSite();
             this.elementStyle2 = new DevComponents.DotNetBar.ElementStyle();
             this.menuNotify = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.xtsmiHide = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiHide = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
-            this.xtsmiExit = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiExit = new System.Windows.Forms.ToolStripMenuItem();
             this.notifyMain = new System.Windows.Forms.NotifyIcon(this.components);
             this.stymanMain = new DevComponents.DotNetBar.StyleManager(this.components);
             this.tsslblCurrentDateDisp = new System.Windows.Forms.ToolStripStatusLabel();
@@ -1031,28 +1031,28 @@ namespace EvnoRel.WinApp
             // menuNotify
             // 
             this.menuNotify.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.xtsmiHide,
+            this.tsmiHide,
             this.toolStripSeparator3,
-            this.xtsmiExit});
+            this.tsmiExit});
             this.menuNotify.Name = "menuNotify";
             this.menuNotify.Size = new System.Drawing.Size(147, 54);
             // 
-            // xtsmiHide
+            // tsmiHide
             // 
-            this.xtsmiHide.Name = "xtsmiHide";
-            this.xtsmiHide.Size = new System.Drawing.Size(146, 22);
-            this.xtsmiHide.Text = "显示/隐藏(H)";
+            this.tsmiHide.Name = "tsmiHide";
+            this.tsmiHide.Size = new System.Drawing.Size(146, 22);
+            this.tsmiHide.Text = "显示/隐藏(H)";
             // 
             // toolStripSeparator3
             // 
             this.toolStripSeparator3.Name = "toolStripSeparator3";
             this.toolStripSeparator3.Size = new System.Drawing.Size(143, 6);
             // 
-            // xtsmiExit
+            // tsmiExit
             // 
-            this.xtsmiExit.Name = "xtsmiExit";
-            this.xtsmiExit.Size = new System.Drawing.Size(146, 22);
-            this.xtsmiExit.Text = "退出(&X)";
+            this.tsmiExit.Name = "tsmiExit";
+            this.tsmiExit.Size = new System.Drawing.Size(146, 22);
+            this.tsmiExit.Text = "退出(&X)";
             // 
             // notifyMain
             // 

@@ -191,9 +191,9 @@ namespace EvnoRel.Tests
         [Fact]
         public void TrayMenuHidesAndShowsTheWindow()
         {
-            Render.NotifyMenu.Items["xtsmiHide"].PerformClick();
+            Render.NotifyMenu.Items["tsmiHide"].PerformClick();
             Assert.False(frm.Visible);
-            Render.NotifyMenu.Items["xtsmiHide"].PerformClick();
+            Render.NotifyMenu.Items["tsmiHide"].PerformClick();
             Assert.True(frm.Visible);
         }
 

@@ -70,8 +70,8 @@ namespace EvnoRel.Controller
                     item.Click += (s, e) => DoCommand(item.Name.Substring(2));
             foreach (ToolStripItem item in TreeTypeList.ContextMenuStrip.Items)
                 item.Click += (s, e) => DoCommand(item.Name.Substring(4));
-            NotifyMenu.Items["xtsmiHide"].Click += (s, e) => FrmMain.Visible = !FrmMain.Visible;
-            NotifyMenu.Items["xtsmiExit"].Click += (s, e) => DoCommand("Exit");
+            NotifyMenu.Items["tsmiHide"].Click += (s, e) => FrmMain.Visible = !FrmMain.Visible;
+            NotifyMenu.Items["tsmiExit"].Click += (s, e) => DoCommand("Exit");
             BlockSearch.Search += (s, e) => DoCommand("Search");
 
             AddTypeNodes(TreeTypeList.Nodes, Types(null));
