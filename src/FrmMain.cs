@@ -71,7 +71,7 @@ namespace EvnoRel.WinApp
         private DevComponents.DotNetBar.ItemPanel ipanSearch;
         private DevComponents.DotNetBar.ExpandablePanel panType;
         private DevComponents.AdvTree.AdvTree treeTypeList;
-        private DevComponents.DotNetBar.ElementStyle unreadEmailStyle;
+        private DevComponents.DotNetBar.ElementStyle boldNodeStyle;
         private DevComponents.DotNetBar.ElementStyle elementStyle1;
         private DevComponents.AdvTree.NodeConnector nodeConnector1;
         private UserControls.SearchBlock ucSearchBlock;
@@ -173,7 +173,7 @@ namespace EvnoRel.WinApp
             this.ilTypeList = new System.Windows.Forms.ImageList(this.components);
             this.nodeConnector1 = new DevComponents.AdvTree.NodeConnector();
             this.elementStyle1 = new DevComponents.DotNetBar.ElementStyle();
-            this.unreadEmailStyle = new DevComponents.DotNetBar.ElementStyle();
+            this.boldNodeStyle = new DevComponents.DotNetBar.ElementStyle();
             this.panSearch = new DevComponents.DotNetBar.ExpandablePanel();
             this.ipanSearch = new DevComponents.DotNetBar.ItemPanel();
             this.ucSearchBlock = new EvnoRel.UserControls.SearchBlock();
@@ -695,7 +695,7 @@ namespace EvnoRel.WinApp
             this.treeTypeList.PathSeparator = ";";
             this.treeTypeList.Size = new System.Drawing.Size(230, 245);
             this.treeTypeList.Styles.Add(this.elementStyle1);
-            this.treeTypeList.Styles.Add(this.unreadEmailStyle);
+            this.treeTypeList.Styles.Add(this.boldNodeStyle);
             this.treeTypeList.TabIndex = 1;
             this.treeTypeList.Text = "advTree2";
             // 
@@ -740,11 +740,11 @@ namespace EvnoRel.WinApp
             this.elementStyle1.Name = "elementStyle1";
             this.elementStyle1.TextColor = System.Drawing.SystemColors.ControlText;
             // 
-            // unreadEmailStyle
+            // boldNodeStyle
             // 
-            this.unreadEmailStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
-            this.unreadEmailStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.unreadEmailStyle.Name = "unreadEmailStyle";
+            this.boldNodeStyle.CornerType = DevComponents.DotNetBar.eCornerType.Square;
+            this.boldNodeStyle.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.boldNodeStyle.Name = "boldNodeStyle";
             // 
             // panSearch
             // 
