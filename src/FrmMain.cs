@@ -705,7 +705,7 @@ namespace EvnoRel.WinApp
             this.tsmiAddType,
             this.tsmiModType,
             this.tsmiDelType});
-            this.menuType.Name = "menuInfo";
+            this.menuType.Name = "menuType";
             this.menuType.Size = new System.Drawing.Size(125, 70);
             // 
             // tsmiAddType
